@@ -1181,19 +1181,21 @@ namespace BibleMemory {
 			lowerBound = 0;
 			upperBound = dataView.Count - 1;
 			
-			// Each row is first numbered by its position in the table, so the shuffle starts from
-			// a known 0..n-1 ordering.
+			// Each row of the (filtered) view is first numbered by its position in the view, so the
+			// shuffle starts from a known 0..n-1 ordering. The view is unsorted meanwhile, so that
+			// the rows keep their places while their sort values change.
+			dataView.Sort = string.Empty;
 			for (int i = lowerBound; i <= upperBound; i++) {
-				dataView.Table.Rows[i]["sort_order"] = i;
+				dataView[i].Row["sort_order"] = i;
 			}
 			
 			for (int i = lowerBound; i <= upperBound; i++) {
 				// Each row swaps its sort value with a randomly chosen row. Sorting the view on
 				// the column afterwards gives the new question order.
 				random = randomGenerator.Next(lowerBound, upperBound);
-				temp = (int)dataView.Table.Rows[i][sortColumnName];
-				dataView.Table.Rows[i]["sort_order"] = (int)dataView.Table.Rows[random][sortColumnName];
-				dataView.Table.Rows[random][sortColumnName] = temp;
+				temp = (int)dataView[i].Row[sortColumnName];
+				dataView[i].Row["sort_order"] = (int)dataView[random].Row[sortColumnName];
+				dataView[random].Row[sortColumnName] = temp;
 			}
 			
 			dataView.Sort = sortColumnName;
