@@ -48,7 +48,7 @@ namespace BibleMemory {
 			this.scoresListView.MultiSelect = false;
 			this.scoresListView.Name = "scoresListView";
 			this.scoresListView.Size = new System.Drawing.Size(381, 204);
-			this.scoresListView.TabIndex = 0;
+			this.scoresListView.TabIndex = 1;
 			this.scoresListView.View = System.Windows.Forms.View.Details;
 			// 
 			// rankColumnHeader
@@ -86,7 +86,7 @@ namespace BibleMemory {
 			this.okButton.Location = new System.Drawing.Point(316, 224);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(75, 25);
-			this.okButton.TabIndex = 1;
+			this.okButton.TabIndex = 0;
 			this.okButton.Text = "OK";
 			// 
 			// ScoresForm
