@@ -172,12 +172,11 @@ namespace BibleMemory.Tests {
 		}
 
 		private int ButtonOf(string answer) {
-			for (int i = 0; i < 4; i++) {
-				if (Text("answer" + i + "Button") == answer) {
-					return i;
-				}
+			int button = ShownAnswers().IndexOf(answer);
+			if (button < 0) {
+				throw new AssertionException("No button shows: " + answer);
 			}
-			throw new AssertionException("No button shows: " + answer);
+			return button;
 		}
 
 		/// <summary>Clicks the right answer, or a wrong one; returns the dialogs that this opens.</summary>
