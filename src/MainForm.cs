@@ -43,7 +43,7 @@ namespace BibleMemory {
 				// If showing the error dialog itself fails, the application is shut down.
 				try
 				{
-					MessageBox.Show("Fatal Error", "The application will be terminated.",
+					MessageBox.Show("The application will be terminated.", "Fatal Error",
 					                MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				finally

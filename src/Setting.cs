@@ -29,6 +29,7 @@ namespace BibleMemory
 				MainForm.PlayerArray[i] = pArray;
 			}
 
+			rk.Close();
 			Registry.LocalMachine.Close();
 		}
 
@@ -65,6 +66,7 @@ namespace BibleMemory
 				scoreTable.Rows.Add(myRow);
 			}
 
+			rk.Close();
 			Registry.LocalMachine.Close();
 			return scoreTable.DefaultView;
 		}
@@ -81,6 +83,7 @@ namespace BibleMemory
 					rk.SetValue("Player " + i.ToString(), MainForm.PlayerArray[i].name);
 				}
 
+				rk.Close();
 				Registry.LocalMachine.Close();
 		}
 		
@@ -89,6 +92,7 @@ namespace BibleMemory
             // Deleting the whole Scores key first clears entries left over from an earlier save.
             // Passing false means no error is raised when the key does not exist yet.
             rk.DeleteSubKey("Scores", false);
+            rk.Close();
             rk = Registry.LocalMachine.CreateSubKey("Software\\Bible Memory\\Scores");
 
             for (int i=0; i < myDataView.Count; i++) 
@@ -104,6 +108,7 @@ namespace BibleMemory
 				}
             }
 
+            rk.Close();
             Registry.LocalMachine.Close();
         }
 	}
