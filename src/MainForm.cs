@@ -1186,7 +1186,7 @@ namespace BibleMemory {
 			// the rows keep their places while their sort values change.
 			dataView.Sort = string.Empty;
 			for (int i = lowerBound; i <= upperBound; i++) {
-				dataView[i].Row["sort_order"] = i;
+				dataView[i].Row[sortColumnName] = i;
 			}
 			
 			for (int i = lowerBound; i <= upperBound; i++) {
@@ -1194,7 +1194,7 @@ namespace BibleMemory {
 				// the column afterwards gives the new question order.
 				random = randomGenerator.Next(lowerBound, upperBound);
 				temp = (int)dataView[i].Row[sortColumnName];
-				dataView[i].Row["sort_order"] = (int)dataView[random].Row[sortColumnName];
+				dataView[i].Row[sortColumnName] = dataView[random].Row[sortColumnName];
 				dataView[random].Row[sortColumnName] = temp;
 			}
 			
