@@ -22,11 +22,11 @@ namespace BibleMemory
 			{
 				// PlayerStruct is a struct, so the copy is edited and then written back. Setting
 				// the field on the array element through a temporary copy would not persist.
-				MainForm.PlayerStruct pArray = MainForm.PlayerArray[i];
+				MainForm.PlayerStruct player = MainForm.PlayerArray[i];
 				// Value names start at "Player 0", but the default display names start at "Player
 				// 1".
-				pArray.name = rk.GetValue("Player " + i.ToString(), "Player " + (i+1).ToString()).ToString();
-				MainForm.PlayerArray[i] = pArray;
+				player.name = rk.GetValue("Player " + i.ToString(), "Player " + (i+1).ToString()).ToString();
+				MainForm.PlayerArray[i] = player;
 			}
 
 			rk.Close();
