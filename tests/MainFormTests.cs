@@ -210,7 +210,7 @@ namespace BibleMemory.Tests {
 			Assert.AreEqual("Time: " + seconds, Status("timeToolStripStatusLabel").Text);
 		}
 
-		// --- issue 2: start, answer, new question, timed game, game over, new game, view, exit ---
+		// --- start, answer, new question, timed game, game over, new game, view, exit ---
 
 		[Test]
 		public void Start_ShowsTheFirstQuestionWithItsFourAnswersAndThePlayer() {
@@ -408,7 +408,7 @@ namespace BibleMemory.Tests {
 			Assert.IsFalse(Menu("optionsTimedToolStripMenuItem").Checked);
 		}
 
-		// --- issue 3: high scores ---
+		// --- high scores ---
 
 		[Test]
 		public void HighScores_AfterAGame_AreListedAndLastAfterARestart() {
@@ -447,7 +447,7 @@ namespace BibleMemory.Tests {
 			StringAssert.DoesNotContain("Player 1", list);
 		}
 
-		// --- issue 4: options ---
+		// --- options ---
 
 		[Test]
 		public void Players_TwoNamedPlayersTakeTurns_AndTheNamesLast() {
@@ -539,7 +539,7 @@ namespace BibleMemory.Tests {
 			Assert.AreEqual(expected, order);
 		}
 
-		// --- issue 5: about ---
+		// --- about ---
 
 		[Test]
 		public void About_OpensFromMenuAndToolbar_ShowingNameAndVersion() {
